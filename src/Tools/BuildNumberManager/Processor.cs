@@ -27,8 +27,7 @@ namespace BuildNumberManager {
             index += (var_name + " = ").Length;
             int value_start = index;
 
-            string txt = "";
-            txt = buffer_.ToString().Substring(index);
+            string txt = buffer_.ToString().Substring(index);
 
             index = txt.IndexOf(";");
             if (index == -1)
